@@ -1,0 +1,15 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// AdMob user's gender for ad targeting.
+    /// </summary>
+    public enum Gender
+    {
+        /// <summary>
+        /// Unknown is 0, so an unset Gender field defaults to it.
+        /// </summary>
+        Unknown = 0,
+        Male = 1,
+        Female = 2,
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+/// <summary>
+/// Marker attribute only: the constructor ignores its type argument and nothing is stored.
+/// </summary>
+public sealed class MonoPInvokeCallbackAttribute : Attribute
+{
+    public MonoPInvokeCallbackAttribute(Type type) { }
+}
