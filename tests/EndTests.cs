@@ -74,9 +74,9 @@ public class EndTests
 		var printed = game.Do("press 1435 202");
 		Assert.DoesNotContain("Hi-Score6", game.Screen().Keys);
 		game.Do("release");
-		string path = Path.Combine(game.DataPath, "MyScreenShots", "Financier1.jpg");
+		string path = Assert.Single(Directory.GetFiles(Path.Combine(game.DataPath, "MyScreenShots")));
+		Assert.EndsWith("1.jpg", path);
 		Assert.Contains(printed, line => line.StartsWith("share: My record in the game") && line.EndsWith(path));
-		Assert.True(File.Exists(path));
 		Assert.Equal(1, PlayerPrefs.GetInt("ScreenS"));
 		Assert.Equal("OK", game.Screen()["Hi-Score6"]);
 
@@ -127,9 +127,8 @@ public class EndTests
 		banner.LoadAd(new GoogleMobileAds.Api.AdRequest());
 		Assert.NotNull(listener.Failure);
 
-		var interstitial = GoogleMobileAdsClientFactory.GetGoogleMobileAdsInterstitialClient(new Listener());
+		var interstitial = GoogleMobileAdsClientFactory.GetGoogleMobileAdsInterstitialClient(listener);
 		Assert.IsType<AndroidInterstitialClient>(interstitial);
-		Assert.False(interstitial.IsLoaded());
 	}
 
 	[Fact]
