@@ -29,6 +29,7 @@ public class No : MonoBehaviour
 		if (Input.GetKeyDown (KeyCode.Mouse0))
 		{
 			GameObject.Find ("Pause").GetComponent<SpriteRenderer> ().sprite = GameObject.Find ("Pause").GetComponent<Pause> ().Pause_S;
+			GameObject.Find ("Pause").GetComponent<Pause> ().Paus = false;
 			// x above 80 is what Pause treats as the questionnaire being closed.
 			GameObject.Find ("Questionnaire").transform.position = new Vector3 (111.02f, 8.9f, -30f);
 			GameObject.Find("TextNewGame").GetComponent<MeshRenderer>().enabled = true;
