@@ -39,7 +39,7 @@ void OnTriggerEnter2D (Collider2D other)
 		// A hit only counts before conversion. Bad is acted on in Update on a later frame.
 		if (other.name == "Money" && Healthy==false)
 		{
-			Destroy (GameObject.Find ("Money"));
+			Destroy (other.gameObject);
 			if (GameObject.FindGameObjectWithTag (this.gameObject.tag)) {}
 			Bad = true;
 		}
