@@ -41,13 +41,13 @@ public class M : MonoBehaviour {
                     GameObject.Find("M_S").GetComponent<TextMesh>().color = new Color(0f, 0f, 0f, 1f);
                     GameObject.Find("TextMusic").GetComponent<TextMesh>().color = new Color(1f, 1f, 1f, 1f);
                     GameObject.Find("TextMusic_S").GetComponent<TextMesh>().color = new Color(0f, 0f, 0f, 1f);
-                    GameObject.Find("Main Camera").GetComponent<AudioSource>().Play();
                     // The source may be disabled, for example during the level transition, so it
-                    // is enabled here to make Play take effect.
+                    // is enabled first to make Play take effect.
                     if (!GameObject.Find("Main Camera").GetComponent<AudioSource>().enabled)
                     {
                         GameObject.Find("Main Camera").GetComponent<AudioSource>().enabled = true;
                     }
+                    GameObject.Find("Main Camera").GetComponent<AudioSource>().Play();
                 }
             }
         }
