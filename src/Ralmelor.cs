@@ -109,7 +109,7 @@ public class Ralmelor : MonoBehaviour
 	
 	public void Smoke()
 	{
-		var NewWater = Instantiate (Resources.Load ("Smoke"), transform.position, transform.rotation) as GameObject;
+		Instantiate (Resources.Load ("Smoke"), transform.position, transform.rotation);
 	}
 
 	/// <summary>
@@ -146,44 +146,44 @@ public class Ralmelor : MonoBehaviour
 
 	public string Scores_Check(int score)
 	{
-		string hey;
+		string Separator;
 		if (Lang == 4)
 		{
-			hey = " ";
+			Separator = " ";
 		} 
 		else 
 		{
-			hey = ": ";
+			Separator = ": ";
 		}
 		// Returns the separator plus the score padded to five digits with a trailing zero, so the
 		// shown value is ten times Score. Example: 42 gives ": 00420". Lang 4 uses a space instead
 		// of ": ".
 		if (score < 10) 
 		{
-			return hey+"0000"+score+"0";
+			return Separator+"0000"+score+"0";
 		}
 		else if (score < 100) 
 		{
-			return hey+"000"+score+"0";
+			return Separator+"000"+score+"0";
 		}
 		else if (score < 1000) 
 		{
-			return hey+"00"+score+"0";
+			return Separator+"00"+score+"0";
 		}
 		else if (score < 10000) 
 		{
-			return hey+"0"+score+"0";
+			return Separator+"0"+score+"0";
 		}
 		else if (score < 100000) 
 		{
-			return hey+score+"0";
+			return Separator+score+"0";
 		}
 		else 
 		{
 			// Anything at or above 100000 clamps the stored Score as well as the text, so the
 			// field never grows past 999999.
 			Score = 999999;
-			return hey+"999999";
+			return Separator+"999999";
 		}
 	}
 
@@ -225,17 +225,17 @@ public class Ralmelor : MonoBehaviour
 			GameObject.Find ("GameOver").GetComponent<GameOver> ().Go = true;
 			Life = false;
 			NumLife -= 1;
-			string hey;
+			string Separator;
 			if (Lang == 4)
 			{
-				hey = " ";
+				Separator = " ";
 			} 
 			else 
 			{
-				hey = ": ";
+				Separator = ": ";
 			}
-			GameObject.Find ("Life").GetComponent<TextMesh> ().text = hey+NumLife;
-			GameObject.Find ("Life_S").GetComponent<TextMesh> ().text = hey+NumLife;
+			GameObject.Find ("Life").GetComponent<TextMesh> ().text = Separator+NumLife;
+			GameObject.Find ("Life_S").GetComponent<TextMesh> ().text = Separator+NumLife;
 			GetComponent<Animator> ().enabled = true;
 			gameOver = true;
 		}
@@ -299,8 +299,8 @@ public class Ralmelor : MonoBehaviour
 		DW = Screen.width;
 		// Orthographic size scales with the aspect ratio so the 1920-unit-wide layout fits the
 		// width. Example: 1080x1920 portrait gives 1920*1.778/200, about 17.07.
-		float RightHaff = 1f * Screen.height / Screen.width;
-		float Size = 1920f * RightHaff / 200;
+		float HeightToWidth = 1f * Screen.height / Screen.width;
+		float Size = 1920f * HeightToWidth / 200;
 		OS = Size;
 		Camera.main.orthographicSize = Size;
 	}
@@ -310,7 +310,7 @@ public class Ralmelor : MonoBehaviour
 	{
 		if (GameObject.Find ("Zombies"))
 		{
-			if (!LevelWin && !PauseGame && !LevelWin)
+			if (!LevelWin && !PauseGame)
 			{
 				if (!PressDown)
 				{
