@@ -17,7 +17,7 @@ public class LookLevel : MonoBehaviour {
     public bool NL;
     public bool Push;
     public GameObject Disp;
-    string Chn;
+    string Separator;
     GameObject Zombies;
     // Use this for initialization
     void Start () {
@@ -173,21 +173,21 @@ public class LookLevel : MonoBehaviour {
                 {
                     // Lang 4 uses a space separator where the others use ": ", for example " 07"
                     // against ": 07".
-                    Chn = " ";
+                    Separator = " ";
                 }
                 else
                 {
-                    Chn = ": ";
+                    Separator = ": ";
                 }
                 if (ralmelor.Level < 10)
                 {
-                    GameObject.Find("Day").GetComponent<TextMesh>().text = Chn + "0" + ralmelor.Level;
-                    GameObject.Find("Day_S").GetComponent<TextMesh>().text = Chn + "0" + ralmelor.Level;
+                    GameObject.Find("Day").GetComponent<TextMesh>().text = Separator + "0" + ralmelor.Level;
+                    GameObject.Find("Day_S").GetComponent<TextMesh>().text = Separator + "0" + ralmelor.Level;
                 }
                 else
                 {
-                    GameObject.Find("Day").GetComponent<TextMesh>().text = Chn + ralmelor.Level;
-                    GameObject.Find("Day_S").GetComponent<TextMesh>().text = Chn + ralmelor.Level;
+                    GameObject.Find("Day").GetComponent<TextMesh>().text = Separator + ralmelor.Level;
+                    GameObject.Find("Day_S").GetComponent<TextMesh>().text = Separator + ralmelor.Level;
                 }
                 // From level 5 the target doubles: a StandartGreed of 20 gives NowZombie 40.
                 ralmelor.NowZombie = ralmelor.StandartGreed;
@@ -199,14 +199,14 @@ public class LookLevel : MonoBehaviour {
                 ralmelor.CollLevelOn();
                 if (ralmelor.Lang == 4)
                 {
-                    Chn = " ";
+                    Separator = " ";
                 }
                 else
                 {
-                    Chn = ": ";
+                    Separator = ": ";
                 }
-                GameObject.Find("Life").GetComponent<TextMesh>().text = Chn + ralmelor.NumLife;
-                GameObject.Find("Life_S").GetComponent<TextMesh>().text = Chn + ralmelor.NumLife;
+                GameObject.Find("Life").GetComponent<TextMesh>().text = Separator + ralmelor.NumLife;
+                GameObject.Find("Life_S").GetComponent<TextMesh>().text = Separator + ralmelor.NumLife;
                 //Язык
                 if (ralmelor.Lang == 0)
                 {
@@ -279,28 +279,28 @@ public class LookLevel : MonoBehaviour {
                 GameObject.Find("Score_S").GetComponent<TextMesh>().text = ralmelor.Scores_Check(ralmelor.Score);
                 if (ralmelor.Lang == 4)
                 {
-                    Chn = " ";
+                    Separator = " ";
                 }
                 else
                 {
-                    Chn = ": ";
+                    Separator = ": ";
                 }
                 // Greed below 10 is padded to two digits: 3 shows as ": 03"; 10 and above print as
                 // is.
                 if (ralmelor.Greed < 10)
                 {
-                    GameObject.Find("Enemy").GetComponent<TextMesh>().text = Chn + "0" + ralmelor.Greed;
-                    GameObject.Find("Enemy_S").GetComponent<TextMesh>().text = Chn + "0" + ralmelor.Greed;
+                    GameObject.Find("Enemy").GetComponent<TextMesh>().text = Separator + "0" + ralmelor.Greed;
+                    GameObject.Find("Enemy_S").GetComponent<TextMesh>().text = Separator + "0" + ralmelor.Greed;
                 }
                 else if (ralmelor.Greed < 100)
                 {
-                    GameObject.Find("Enemy").GetComponent<TextMesh>().text = Chn + ralmelor.Greed;
-                    GameObject.Find("Enemy_S").GetComponent<TextMesh>().text = Chn + ralmelor.Greed;
+                    GameObject.Find("Enemy").GetComponent<TextMesh>().text = Separator + ralmelor.Greed;
+                    GameObject.Find("Enemy_S").GetComponent<TextMesh>().text = Separator + ralmelor.Greed;
                 }
                 else
                 {
-                    GameObject.Find("Enemy").GetComponent<TextMesh>().text = Chn + ralmelor.Greed;
-                    GameObject.Find("Enemy_S").GetComponent<TextMesh>().text = Chn + ralmelor.Greed;
+                    GameObject.Find("Enemy").GetComponent<TextMesh>().text = Separator + ralmelor.Greed;
+                    GameObject.Find("Enemy_S").GetComponent<TextMesh>().text = Separator + ralmelor.Greed;
                 }
 
                 //Включения звука в игре

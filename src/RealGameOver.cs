@@ -11,7 +11,7 @@ public class RealGameOver : MonoBehaviour {
 	public bool Go;
 	public bool next;
 	private Ralmelor ralmelor;
-	private string Chn;
+	private string Separator;
 	// Use this for initialization
 	void Start () {
 	}
@@ -65,21 +65,21 @@ public class RealGameOver : MonoBehaviour {
 				GameObject.Find("Hi-Score4_S").GetComponent<MeshRenderer>().enabled = true;
 				// Language 4 uses a plain space as the separator. Every other language uses ": ".
 				if(ralmelor.Lang == 4){
-					Chn = " ";
+					Separator = " ";
 				} else {
-					Chn = ": ";
+					Separator = ": ";
 				}
 				// Levels below 10 are padded to two digits. For example, level 7 gives ": 07" and
 				// level 12 gives ": 12".
 				if(ralmelor.Level <10){
-					GameObject.Find("Hi-Score5").GetComponent<TextMesh>().text = Chn + "0"+ralmelor.Level;
+					GameObject.Find("Hi-Score5").GetComponent<TextMesh>().text = Separator + "0"+ralmelor.Level;
 					GameObject.Find("Hi-Score5").GetComponent<MeshRenderer>().enabled = true;
-					GameObject.Find("Hi-Score5_S").GetComponent<TextMesh>().text = Chn + "0"+ralmelor.Level;
+					GameObject.Find("Hi-Score5_S").GetComponent<TextMesh>().text = Separator + "0"+ralmelor.Level;
 					GameObject.Find("Hi-Score5_S").GetComponent<MeshRenderer>().enabled = true;
 				} else {
-					GameObject.Find("Hi-Score5").GetComponent<TextMesh>().text = Chn + ralmelor.Level;
+					GameObject.Find("Hi-Score5").GetComponent<TextMesh>().text = Separator + ralmelor.Level;
 					GameObject.Find("Hi-Score5").GetComponent<MeshRenderer>().enabled = true;
-					GameObject.Find("Hi-Score5_S").GetComponent<TextMesh>().text = Chn + ralmelor.Level;
+					GameObject.Find("Hi-Score5_S").GetComponent<TextMesh>().text = Separator + ralmelor.Level;
 					GameObject.Find("Hi-Score5_S").GetComponent<MeshRenderer>().enabled = true;
 				}
 				GameObject.Find("Dark1").GetComponent<Dark>().On = false;

@@ -142,31 +142,31 @@ void Awake()
 					AudioSource.PlayClipAtPoint (WoW [_MyRand], GameObject.Find ("Main Camera").transform.position, VolumeWow[_MyRand]);}
 					
 					ralmelor.Greed--;
-				string Prefix_1;
+				string Separator;
 				if (ralmelor.Lang == 4)
 				{            
-					Prefix_1 =" ";
+					Separator =" ";
 				}
 				else
 				{
-					Prefix_1 =": ";
+					Separator =": ";
 				}
 				
 					// Pads to two digits, so Greed 7 shows as ": 07".
 					if (ralmelor.Greed < 10) 
 					{
-						GameObject.Find ("Enemy").GetComponent<TextMesh> ().text =Prefix_1 + "0" + ralmelor.Greed;
-					    GameObject.Find ("Enemy_S").GetComponent<TextMesh> ().text =Prefix_1 + "0" + ralmelor.Greed;
+						GameObject.Find ("Enemy").GetComponent<TextMesh> ().text =Separator + "0" + ralmelor.Greed;
+					    GameObject.Find ("Enemy_S").GetComponent<TextMesh> ().text =Separator + "0" + ralmelor.Greed;
 					}
 					else if (ralmelor.Greed < 100) 
 					{
-						GameObject.Find ("Enemy").GetComponent<TextMesh> ().text =Prefix_1 + ralmelor.Greed;
-					   GameObject.Find ("Enemy_S").GetComponent<TextMesh> ().text =Prefix_1 + ralmelor.Greed;
+						GameObject.Find ("Enemy").GetComponent<TextMesh> ().text =Separator + ralmelor.Greed;
+					   GameObject.Find ("Enemy_S").GetComponent<TextMesh> ().text =Separator + ralmelor.Greed;
 					} 
 					else 
 					{
-						GameObject.Find ("Enemy").GetComponent<TextMesh> ().text =Prefix_1 + ralmelor.Greed;
-					   GameObject.Find ("Enemy_S").GetComponent<TextMesh> ().text =Prefix_1 + ralmelor.Greed;
+						GameObject.Find ("Enemy").GetComponent<TextMesh> ().text =Separator + ralmelor.Greed;
+					   GameObject.Find ("Enemy_S").GetComponent<TextMesh> ().text =Separator + ralmelor.Greed;
 					}
 					// The score below is still added after NewLevel runs.
 					if (ralmelor.Greed < 1)
