@@ -66,26 +66,26 @@ public class Hive : MonoBehaviour {
 											if (Zombie1 == null) {
 												Zombie1 = (GameObject)Resources.Load ("Zombie1");
 											}
-											GameObject Bre;
+											GameObject NewZombie;
 											// Each kind gets a different z offset (0.1, 0.2, 0.3)
 											// from the nest so kinds spawned together do not share
 											// a depth.
 											Vector3 Central_position = new Vector3 (transform.position.x, transform.position.y, transform.position.z + 0.1F);
-											Bre = Instantiate (Zombie1, Central_position, transform.rotation) as GameObject;
+											NewZombie = Instantiate (Zombie1, Central_position, transform.rotation) as GameObject;
 											// Kind 1 is 0.001 slower than HiveSpeed; at the
 											// new-game speed of 0.001 this gives a speed of zero.
-											Bre.transform.GetComponent<Zombie> ().Speed = ralmelor.HiveSpeed - 0.001F;
-											Bre.transform.parent = GameObject.Find ("Zombies").transform;
+											NewZombie.transform.GetComponent<Zombie> ().Speed = ralmelor.HiveSpeed - 0.001F;
+											NewZombie.transform.parent = GameObject.Find ("Zombies").transform;
 											// The tag "Hive" plus MyNum must exist in the tag
 											// list, or setting it fails at runtime.
-											Bre.tag = "Hive" + MyNum;
+											NewZombie.tag = "Hive" + MyNum;
 						
-											Bre.name = "Zombie1";
+											NewZombie.name = "Zombie1";
 											// The Return behaviour switches on by level: kind 1
 											// from level 3, kind 3 from level 4, kind 2 from level
 											// 5.
 											if (ralmelor.Level >= 3) {
-												Bre.transform.GetComponent<Return> ().Ret = true;
+												NewZombie.transform.GetComponent<Return> ().Ret = true;
 											}
 											// Lights the lamp with the same number as this nest;
 											// Lamp turns it off again after half a second.
@@ -96,16 +96,16 @@ public class Hive : MonoBehaviour {
 											if (Zombie2 == null) {
 												Zombie2 = (GameObject)Resources.Load ("Zombie2");
 											}
-											GameObject Bre;
+											GameObject NewZombie;
 											Vector3 Central_position = new Vector3 (transform.position.x, transform.position.y, transform.position.z + 0.2F);
-											Bre = Instantiate (Zombie2, Central_position, transform.rotation) as GameObject;
-											Bre.transform.GetComponent<Zombie> ().Speed = ralmelor.HiveSpeed;
-											Bre.transform.parent = GameObject.Find ("Zombies").transform;
-											Bre.tag = "Hive" + MyNum;
+											NewZombie = Instantiate (Zombie2, Central_position, transform.rotation) as GameObject;
+											NewZombie.transform.GetComponent<Zombie> ().Speed = ralmelor.HiveSpeed;
+											NewZombie.transform.parent = GameObject.Find ("Zombies").transform;
+											NewZombie.tag = "Hive" + MyNum;
 									
-											Bre.name = "Zombie2";
+											NewZombie.name = "Zombie2";
 											if (ralmelor.Level >= 5) {
-												Bre.transform.GetComponent<Return> ().Ret = true;
+												NewZombie.transform.GetComponent<Return> ().Ret = true;
 											}
 											GameObject.Find("Table_lamp" + MyNum).GetComponent<SpriteRenderer>().enabled = true;
 											GameObject.Find("Table_lamp" + MyNum).GetComponent <Lamp>().OnLamp = true;
@@ -114,16 +114,16 @@ public class Hive : MonoBehaviour {
 											if (Zombie3 == null) {
 												Zombie3 = (GameObject)Resources.Load ("Zombie3");
 											}
-											GameObject Bre;
+											GameObject NewZombie;
 											Vector3 Central_position = new Vector3 (transform.position.x, transform.position.y, transform.position.z + 0.3F);
-											Bre = Instantiate (Zombie3, Central_position, transform.rotation) as GameObject;
-											Bre.transform.GetComponent<Zombie> ().Speed = ralmelor.HiveSpeed + 0.001F;
-											Bre.transform.parent = GameObject.Find ("Zombies").transform;
-											Bre.tag = "Hive" + MyNum;
+											NewZombie = Instantiate (Zombie3, Central_position, transform.rotation) as GameObject;
+											NewZombie.transform.GetComponent<Zombie> ().Speed = ralmelor.HiveSpeed + 0.001F;
+											NewZombie.transform.parent = GameObject.Find ("Zombies").transform;
+											NewZombie.tag = "Hive" + MyNum;
 								
-											Bre.name = "Zombie3";
+											NewZombie.name = "Zombie3";
 											if (ralmelor.Level >= 4) {
-												Bre.transform.GetComponent<Return> ().Ret = true;
+												NewZombie.transform.GetComponent<Return> ().Ret = true;
 											}
 											GameObject.Find("Table_lamp" + MyNum).GetComponent<SpriteRenderer>().enabled = true;
 											GameObject.Find("Table_lamp" + MyNum).GetComponent <Lamp>().OnLamp = true;
