@@ -55,12 +55,12 @@ public class RealGameOver : MonoBehaviour {
 				GameObject.Find("Hi-Score7_S").GetComponent<MeshRenderer>().enabled = true;
 				GameObject.Find("Hi-Score8_S").GetComponent<MeshRenderer>().enabled = true;
 				// The main text and its _S twin always get the same text, so the two stay aligned.
-				GameObject.Find("Hi-Score3").GetComponent<TextMesh>().text = ""+ralmelor.Scores_Check(ralmelor.Score);
+				GameObject.Find("Hi-Score3").GetComponent<TextMesh>().text = ralmelor.Scores_Check(ralmelor.Score);
 				GameObject.Find("Hi-Score3").GetComponent<MeshRenderer>().enabled = true;
 				GameObject.Find("Hi-Score4").GetComponent<MeshRenderer>().enabled = true;
 				GameObject.Find("Hi-Score1_S").GetComponent<MeshRenderer>().enabled = true;
 				GameObject.Find("Hi-Score2_S").GetComponent<MeshRenderer>().enabled = true;
-				GameObject.Find("Hi-Score3_S").GetComponent<TextMesh>().text = ""+ralmelor.Scores_Check(ralmelor.Score);
+				GameObject.Find("Hi-Score3_S").GetComponent<TextMesh>().text = ralmelor.Scores_Check(ralmelor.Score);
 				GameObject.Find("Hi-Score3_S").GetComponent<MeshRenderer>().enabled = true;
 				GameObject.Find("Hi-Score4_S").GetComponent<MeshRenderer>().enabled = true;
 				// Language 4 uses a plain space as the separator. Every other language uses ": ".
