@@ -111,7 +111,6 @@ public class GameOver : MonoBehaviour {
 							// The camera source is disabled before the clip swap so enabling it
 							// again restarts from the new clip.
 							GameObject.Find("Main Camera").transform.GetComponent<AudioSource>().enabled = false;
-							GameObject.Find("Main Camera").transform.GetComponent<AudioSource>().enabled = false;
 							if(ralmelor.End == null){
 							   ralmelor.End = (AudioClip)Resources.Load ("game_over");
 							}
@@ -155,7 +154,6 @@ public class GameOver : MonoBehaviour {
 						GameObject.Find ("M").transform.GetComponent<BoxCollider2D> ().enabled = false;
 						GameObject.Find ("S").transform.GetComponent<BoxCollider2D> ().enabled = false;
 						
-						GameObject.Find("Main Camera").transform.GetComponent<AudioSource>().enabled = false;
 						GameObject.Find("Main Camera").transform.GetComponent<AudioSource>().enabled = false;
 						if(ralmelor.End == null){
 						   ralmelor.End = (AudioClip)Resources.Load ("game_over");

@@ -304,7 +304,6 @@ public class LookLevel : MonoBehaviour {
                 }
 
                 //Включения звука в игре
-                GameObject.Find("Main Camera").GetComponent<AudioSource>().enabled = false;
                 // Disabling before assigning Game_A makes the later enable start the new clip from
                 // the beginning; with music off the source stays disabled.
                 GameObject.Find("Main Camera").GetComponent<AudioSource>().enabled = false;
